@@ -3,6 +3,7 @@ namespace mCamViewSP.Tests
 	public class SettingsTests
 	{
 		_3GPP_settings settings = new _3GPP_settings(new mCamViewSP());
+		string passwd;
 
 		//*******************************************
 		void AssertEnabled(bool expected, params System.Windows.Forms.Control[] controls)
@@ -56,9 +57,28 @@ namespace mCamViewSP.Tests
 		}
 
 		//*******************************************
-		[Xunit.Fact]
-		public void Set3GPPSettingsSendsEveryValueWithTheAdministrator()
+		void AnswerDialogs(object sender, System.EventArgs e)
 		{
+			foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms) {
+				Authentication Admin = f as Authentication;
+				if (Admin == null)
+					f.Close();
+				else {
+					Admin.textBox_User.Text = "admin";
+					Admin.textBox_Passwd.Text = passwd;
+					Admin.Menu.MenuItems[0].PerformClick();
+				}
+				return;
+			}
+		}
+
+		//*******************************************
+		[Xunit.Theory]
+		[Xunit.InlineData("secret", true)]
+		[Xunit.InlineData("wrong", false)]
+		public void UpdateSendsTheChosenValuesOnlyWithTheAdministrator(string passwd, bool sent)
+		{
+			this.passwd = passwd;
 			System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
 			free.Start();
 			string port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port.ToString();
@@ -69,8 +89,19 @@ namespace mCamViewSP.Tests
 			while (!output.ToString().Contains("listening"))
 				System.Threading.Thread.Sleep(50);
 
-			settings.mCamView_ptr.Set3GPPSettings("127.0.0.1:" + port, "admin", "secret", 1, 2, 1, 0, 3, 9, 1);
-			Xunit.Assert.Contains("state=1 bandwidth=2 auto_select=1 resolution=0 video_system=3 frame_rate=9 mic=1", output.ToString());
+			settings.camID_str = "127.0.0.1:" + port;
+			settings.video_system = 3;
+			settings.comboBox_3GPP.SelectedIndex = 1;
+			settings.comboBox_Bandwidth.SelectedIndex = 2;
+			settings.comboBox_AutoSelect.SelectedIndex = 1;
+			settings.comboBox_Resolution.SelectedIndex = 0;
+			settings.comboBox_FrameRate.SelectedIndex = 9;
+			settings.comboBox_Microphone.SelectedIndex = 1;
+			System.Windows.Forms.Application.Idle += AnswerDialogs;
+			settings.Menu.MenuItems[0].PerformClick();
+			System.Windows.Forms.Application.Idle -= AnswerDialogs;
+			Xunit.Assert.Equal(sent, output.ToString().Contains("state=1 bandwidth=2 auto_select=1 resolution=0 video_system=3 frame_rate=9 mic=1"));
+			Xunit.Assert.Equal(System.Windows.Forms.DialogResult.OK, settings.DialogResult);
 		}
 	}
 }
