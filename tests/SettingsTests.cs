@@ -73,6 +73,17 @@ namespace mCamViewSP.Tests
 		}
 
 		//*******************************************
+		[Xunit.Fact]
+		public void StartedWithoutACameraTheScreenOpensAndUpdateShowsTheError()
+		{
+			System.Windows.Forms.Application.Idle += AnswerDialogs;
+			typeof(mCamViewSP).GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+				.Invoke(null, new object[] { new string[0] });
+			settings.Menu.MenuItems[0].PerformClick();
+			System.Windows.Forms.Application.Idle -= AnswerDialogs;
+		}
+
+		//*******************************************
 		[Xunit.Theory]
 		[Xunit.InlineData("secret", true)]
 		[Xunit.InlineData("wrong", false)]
