@@ -8,7 +8,7 @@ namespace mCamViewSP
 		public string camID_str = "";
 		private System.Windows.Forms.MainMenu mainMenu1;
 		private System.Windows.Forms.MenuItem menu_Update;
-		private System.Windows.Forms.MenuItem menuItem2;
+		private System.Windows.Forms.MenuItem menu_Cancel;
 		public System.Windows.Forms.Label _3gpp_enabled_label;
 		public System.Windows.Forms.ComboBox comboBox_3GPP;
 		public System.Windows.Forms.Label _3gpp_mic_label;
@@ -159,7 +159,7 @@ namespace mCamViewSP
 		{
 			this.mainMenu1 = new System.Windows.Forms.MainMenu();
 			this.menu_Update = new System.Windows.Forms.MenuItem();
-			this.menuItem2 = new System.Windows.Forms.MenuItem();
+			this.menu_Cancel = new System.Windows.Forms.MenuItem();
 			this._3gpp_enabled_label = new System.Windows.Forms.Label();
 			this._3gpp_mic_label = new System.Windows.Forms.Label();
 			this.mainMenu2 = new System.Windows.Forms.MainMenu();
@@ -180,17 +180,17 @@ namespace mCamViewSP
 			// mainMenu1
 			// 
 			this.mainMenu1.MenuItems.Add(this.menu_Update);
-			this.mainMenu1.MenuItems.Add(this.menuItem2);
+			this.mainMenu1.MenuItems.Add(this.menu_Cancel);
 			// 
 			// menu_Update
 			// 
 			this.menu_Update.Text = "Update";
 			this.menu_Update.Click += new System.EventHandler(this.menu_Update_Click);
 			// 
-			// menuItem2
+			// menu_Cancel
 			// 
-			this.menuItem2.Text = "Cancel";
-			this.menuItem2.Click += new System.EventHandler(this.menu_Cancel_Click);
+			this.menu_Cancel.Text = "Cancel";
+			this.menu_Cancel.Click += new System.EventHandler(this.menu_Cancel_Click);
 			// 
 			// _3gpp_enabled_label
 			// 
